@@ -42,6 +42,10 @@ public class snowPlowing : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
+		if (other.gameObject.tag == "Dirt")
+		{
+			Object.Destroy(other.gameObject);
+		}
 	}
 
 	private void missionCpmpleted()
