@@ -16,6 +16,8 @@ public class VehicleSelectionOld : MonoBehaviour
 
 	private void Start()
 	{
+		this.unlocklevel = PlayerPrefs.GetInt("unlocklevel");
+		this.CheckIFLocked();
 	}
 
 	private void Update()
