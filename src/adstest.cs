@@ -63,17 +63,14 @@ public class adstest
 		CBExternal.showInterstitial(CBLocation.Default);
 	}
 
-	/// <summary>
-	/// This calls ShowInterstitialAd, and the Show method below calls LoadInterstitialAd.
-	/// </summary>
 	public void Load_Admob_InterstitialAd()
 	{
-		AdmobAd.Instance().ShowInterstitialAd();
+		AdmobAd.Instance().LoadInterstitialAd(false);
 	}
 
 	public void Show_Admob_InterstitialAd()
 	{
-		AdmobAd.Instance().LoadInterstitialAd(false);
+		AdmobAd.Instance().ShowInterstitialAd();
 	}
 
 	/// <summary>
