@@ -21,11 +21,13 @@ public static class Program
 		return selection;
 	}
 
-	public static (snowPlowing plow, partsRotation parts, TrailerScript trailer) Plowing()
+	public static (snowPlowing plow, partsRotation parts, TrailerScript trailer, GameOverScript result) Plowing()
 	{
 		GameObject camera = new GameObject("Main Camera");
 		camera.AddComponent<VehicleCameraController>();
 		camera.AddComponent<SmoothFollow>().enabled = false;
+		GameOverScript result = camera.AddComponent<GameOverScript>();
+		result.Panels = new[] { new GameObject("failed") { activeSelf = false }, new GameObject("completed") { activeSelf = false } };
 		new GameObject("controls");
 		GameObject vehicle = new GameObject("vehicle");
 		vehicle.AddComponent<VehicleStandardInput>().throttle = 1f;
@@ -44,7 +46,7 @@ public static class Program
 			trailer.wheeldata[i] = new TrailerScript.WheelData { wheelCollider = new GameObject("wheel " + i).AddComponent<WheelCollider>(), Wheelmesh = new GameObject("mesh").transform };
 			new GameObject("snow " + i) { tag = "Dirt" }.AddComponent<Collider>();
 		}
-		return (plow, parts, trailer);
+		return (plow, parts, trailer, result);
 	}
 
 	public static string Shown(GameObject[] objects) => string.Concat(Array.ConvertAll(objects, o => o.activeSelf ? 1 : 0));
@@ -96,7 +98,7 @@ public static class Program
 		Program.Frames(5.5f);
 		VehicleStandardInput input = scene.plow.GetComponent<VehicleStandardInput>();
 		GameObject camera = GameObject.Find("Main Camera");
-		Console.WriteLine("J6 throttle " + input.throttle + ", handbrake " + input.handbrake + ", cameras " + camera.GetComponent<VehicleCameraController>().enabled + " " + camera.GetComponent<SmoothFollow>().enabled + ", kinematic " + scene.plow.GetComponent<Rigidbody>().isKinematic);
+		Console.WriteLine("J6 throttle " + input.throttle + ", handbrake " + input.handbrake + ", cameras " + camera.GetComponent<VehicleCameraController>().enabled + " " + camera.GetComponent<SmoothFollow>().enabled + ", kinematic " + scene.plow.GetComponent<Rigidbody>().isKinematic + ", panels " + Program.Shown(scene.result.Panels));
 		TrailerScript.WheelData wheel = scene.trailer.wheeldata[1];
 		Console.WriteLine("J7 torque " + wheel.wheelCollider.motorTorque + ", rotation " + wheel.Wheelmesh.localRotation.x);
 		Console.WriteLine("J8 fan " + scene.parts.fan.transform.localRotation.z + ", cutter " + scene.parts.cutter.transform.localRotation.x);
