@@ -148,7 +148,7 @@ namespace UnityEngine
 
 	public static class PlayerLoop
 	{
-		public static List<GameObject> objects = new();
+		internal static List<GameObject> objects = new();
 		internal static List<(MonoBehaviour script, string method, double due)> invokes = new();
 		internal static double time;
 		internal static KeyCode key;
