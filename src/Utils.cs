@@ -8,8 +8,7 @@ public class Utils
 	/// </summary>
 	public static float getX(float valX)
 	{
-		float num = valX / 800f * 100f;
-		return num / 100f * (float)Screen.width;
+		return valX / 800f * 100f / 100f * Screen.width;
 	}
 
 	/// <summary>
@@ -17,8 +16,7 @@ public class Utils
 	/// </summary>
 	public static float getY(float valY)
 	{
-		float num = valY / 480f * 100f;
-		return num / 100f * (float)Screen.height;
+		return valY / 480f * 100f / 100f * Screen.height;
 	}
 
 	public bool isBackKeyPressed()
@@ -28,13 +26,11 @@ public class Utils
 
 	public static float percX(float valX)
 	{
-		float num = valX / 800f * 100f;
-		return num / 100f * (float)Screen.width;
+		return valX / 800f * 100f / 100f * Screen.width;
 	}
 
 	public static float percY(float valY)
 	{
-		float num = valY / 480f * 100f;
-		return num / 100f * (float)Screen.height;
+		return valY / 480f * 100f / 100f * Screen.height;
 	}
 }
