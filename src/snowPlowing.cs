@@ -1,5 +1,4 @@
 using EVP;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public class snowPlowing : MonoBehaviour
