@@ -70,21 +70,21 @@ public static class Program
 	public static void Main()
 	{
 		Application.LoadLevel(1);
-		Console.Write("J3 back: ");
+		Console.Write("back: ");
 		Program.Selection().BackButton();
 		PlayerPrefs.SetInt("unlocklevel", 2);
 		Application.LoadLevel(1);
 		VehicleSelectionOld selection = Program.Selection();
 		GameObject[] vehicles = Array.ConvertAll(selection.Vehicles, v => v.gameObject);
 		PlayerLoop.Frame(0.25f);
-		Console.WriteLine("J4 locks " + Program.Shown(selection.Locks));
+		Console.WriteLine("locks " + Program.Shown(selection.Locks));
 		selection.Leftbutton();
-		Console.Write("J1 left " + Program.Shown(vehicles));
+		Console.Write("left " + Program.Shown(vehicles));
 		selection.Rightbutton();
 		Console.WriteLine(", right " + Program.Shown(vehicles));
 		selection.Rightbutton();
 		selection.SelectButton();
-		Console.WriteLine("J2 myCar " + PlayerPrefs.GetInt("myCar") + ", vehicles " + Program.Shown(vehicles) + ", Loading " + selection.Loading.activeSelf + ", level " + Application.loadedLevel);
+		Console.WriteLine("myCar " + PlayerPrefs.GetInt("myCar") + ", vehicles " + Program.Shown(vehicles) + ", Loading " + selection.Loading.activeSelf + ", level " + Application.loadedLevel);
 
 		var scene = Program.Plowing();
 		scene.trailer.wheelColider.transform.localRotation.x = 30f;
@@ -93,20 +93,20 @@ public static class Program
 		{
 			scene.plow.gameObject.SendMessage("OnTriggerEnter", snow.GetComponent<Collider>());
 			PlayerLoop.Frame(0.25f);
-			Console.WriteLine("J5 snow left " + GameObject.FindGameObjectsWithTag("Dirt").Length + ", wheel " + (GameObject.Find("wheel 0") != null) + ", controls " + (GameObject.Find("controls") != null));
+			Console.WriteLine("snow left " + GameObject.FindGameObjectsWithTag("Dirt").Length + ", wheel " + (GameObject.Find("wheel 0") != null) + ", controls " + (GameObject.Find("controls") != null));
 		}
 		Program.Frames(5.5f);
 		VehicleStandardInput input = scene.plow.GetComponent<VehicleStandardInput>();
 		GameObject camera = GameObject.Find("Main Camera");
-		Console.WriteLine("J6 throttle " + input.throttle + ", handbrake " + input.handbrake + ", cameras " + camera.GetComponent<VehicleCameraController>().enabled + " " + camera.GetComponent<SmoothFollow>().enabled + ", kinematic " + scene.plow.GetComponent<Rigidbody>().isKinematic + ", panels " + Program.Shown(scene.result.Panels));
+		Console.WriteLine("throttle " + input.throttle + ", handbrake " + input.handbrake + ", cameras " + camera.GetComponent<VehicleCameraController>().enabled + " " + camera.GetComponent<SmoothFollow>().enabled + ", kinematic " + scene.plow.GetComponent<Rigidbody>().isKinematic + ", panels " + Program.Shown(scene.result.Panels));
 		TrailerScript.WheelData wheel = scene.trailer.wheeldata[1];
-		Console.WriteLine("J7 torque " + wheel.wheelCollider.motorTorque + ", rotation " + wheel.Wheelmesh.localRotation.x);
-		Console.WriteLine("J8 fan " + scene.parts.fan.transform.localRotation.z + ", cutter " + scene.parts.cutter.transform.localRotation.x);
+		Console.WriteLine("torque " + wheel.wheelCollider.motorTorque + ", rotation " + wheel.Wheelmesh.localRotation.x);
+		Console.WriteLine("fan " + scene.parts.fan.transform.localRotation.z + ", cutter " + scene.parts.cutter.transform.localRotation.x);
 		Screen.width = 1600;
 		Screen.height = 960;
-		Console.WriteLine("J9 " + Utils.getX(400f) + " " + Utils.getY(240f) + " " + Utils.percX(400f) + " " + Utils.percY(240f));
+		Console.WriteLine("scaled " + Utils.getX(400f) + " " + Utils.getY(240f) + " " + Utils.percX(400f) + " " + Utils.percY(240f));
 		PlayerLoop.Frame(0.25f, KeyCode.Escape);
-		Console.Write("J10 Escape " + new Utils().isBackKeyPressed());
+		Console.Write("Escape " + new Utils().isBackKeyPressed());
 		PlayerLoop.Frame(0.25f);
 		Console.WriteLine(", next frame " + new Utils().isBackKeyPressed());
 
